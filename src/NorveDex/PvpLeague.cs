@@ -1,3 +1,5 @@
+using GUTSP.Data.Conv;
+
 namespace NorveDex
 {
     /// <summary>
