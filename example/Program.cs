@@ -38,6 +38,12 @@ public static partial class Program
 		case "gauge":
 			Gauge(Read<GaugeInput>(json));
 			return 0;
+		case "find":
+			Find(Read<FindInput>(json));
+			return 0;
+		case "boss":
+			Boss(Read<BossInput>(json));
+			return 0;
 		default:
 			Console.Error.WriteLine("unknown job: " + args[0]);
 			return 2;

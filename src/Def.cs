@@ -5,6 +5,10 @@ using UnityEngine;
 /// </summary>
 public class Def
 {
+	public const float TILE_SCALE = 1.0f;		// タイルの表示倍率
+	public const float TILE_PITCH_H = 72.0f;	// タイルの横間隔
+	public const float TILE_PITCH_V = 72.0f;	// タイルの縦間隔
+
 	/// <summary>
 	/// タイルの種類. CHARACTER0-5 are the six candy colours.
 	/// </summary>
@@ -23,5 +27,14 @@ public class Def
 	/// </summary>
 	public enum TILE_FORM
 	{
+	}
+
+	/// <summary>
+	/// ボスの攻撃.
+	/// </summary>
+	public enum BOSS_ATTACK
+	{
+		CHANGE_COLORS = 0,	// 攻撃色を減らす
+		SPAWN_PLATE,		// 壊れた壁を置く
 	}
 }

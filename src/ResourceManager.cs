@@ -6,6 +6,19 @@ using UnityEngine;
 /// </summary>
 public static class ResourceManager
 {
+	public static ResImage LoadImage(string key)
+	{
+		return new ResImage { Image = new BIJImage { name = key } };
+	}
+
+	/// <summary>
+	/// The placeholder animation lasts one second (30 frames at 30 fps).
+	/// </summary>
+	public static ResSsAnimation LoadSsAnimation(string key)
+	{
+		return new ResSsAnimation { SsAnime = new SsAnimation { name = key, FPS = 30, EndFrame = 29 } };
+	}
+
 	public static AudioClip LoadSe(string key)
 	{
 		return new AudioClip { name = key };

@@ -1,0 +1,6 @@
+/// <summary>
+/// 画像アトラス.
+/// </summary>
+public class BIJImage : UIAtlas
+{
+}

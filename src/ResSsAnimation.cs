@@ -1,0 +1,7 @@
+/// <summary>
+/// 読み込み済みのSpriteStudioアニメーション.
+/// </summary>
+public class ResSsAnimation
+{
+	public SsAnimation SsAnime;
+}
