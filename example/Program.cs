@@ -44,6 +44,9 @@ public static partial class Program
 		case "boss":
 			Boss(Read<BossInput>(json));
 			return 0;
+		case "shortage":
+			Shortage(Read<ShortageInput>(json));
+			return 0;
 		default:
 			Console.Error.WriteLine("unknown job: " + args[0]);
 			return 2;
