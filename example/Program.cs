@@ -47,6 +47,9 @@ public static partial class Program
 		case "shortage":
 			Shortage(Read<ShortageInput>(json));
 			return 0;
+		case "equip":
+			Equip(Read<EquipInput>(json));
+			return 0;
 		default:
 			Console.Error.WriteLine("unknown job: " + args[0]);
 			return 2;

@@ -9,6 +9,10 @@ public class Def
 	public const float TILE_PITCH_H = 72.0f;	// タイルの横間隔
 	public const float TILE_PITCH_V = 72.0f;	// タイルの縦間隔
 
+	public static readonly Color DEFAULT_MESSAGE_COLOR = new Color(0.33f, 0.2f, 0.1f);		// 通常の文字色
+	public static readonly Color DEFAULT_MESSAGE_COLOR_WHITE = new Color(1.0f, 1.0f, 1.0f);	// 白文字
+	public static readonly Color DEFAULT_MESSAGE_COLOR_ORANGE = new Color(1.0f, 0.55f, 0.0f);	// オレンジ文字
+
 	/// <summary>
 	/// タイルの種類. CHARACTER0-5 are the six candy colours.
 	/// </summary>
@@ -36,5 +40,21 @@ public class Def
 	{
 		CHANGE_COLORS = 0,	// 攻撃色を減らす
 		SPAWN_PLATE,		// 壊れた壁を置く
+	}
+
+	/// <summary>
+	/// ボタン画像.
+	/// </summary>
+	public enum BUTTON_IMAGE
+	{
+		ORANGE_FRAME = 0,	// オレンジ枠
+	}
+
+	/// <summary>
+	/// ボタンサイズ (width and height in the name).
+	/// </summary>
+	public enum BUTTON_SIZE
+	{
+		W260_H88 = 0,
 	}
 }

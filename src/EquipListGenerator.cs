@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using ICSharpCode.SharpZipLib.Zip;
-using ObscuredTool;
 
 /// <summary>
 /// Builds and drives the scrollable equipment list. One instance serves the weapon, armour and both

@@ -1,0 +1,18 @@
+/// <summary>
+/// セーブデータ.
+/// </summary>
+public class AdvSaveData
+{
+	public int mEquipWeaponID;		// 装備中の武器
+	public int mEquipArmorID;		// 装備中の防具
+
+	public AdvWeaponData EquipWeaponData
+	{
+		get { return GameMain.Instance.mAdvWeaponDataDict[mEquipWeaponID]; }
+	}
+
+	public AdvArmorData EquipArmorData
+	{
+		get { return GameMain.Instance.mAdvArmorDataDict[mEquipArmorID]; }
+	}
+}
