@@ -47,7 +47,7 @@ namespace UnityEngine
 			if (component is MonoBehaviour behaviour)
 			{
 				Engine.Register(behaviour);
-				Engine.Call(behaviour, "Awake", null, false);
+				Engine.Call(behaviour, "Awake");
 			}
 			return component;
 		}
@@ -90,7 +90,7 @@ namespace UnityEngine
 			{
 				if (component is MonoBehaviour behaviour)
 				{
-					Engine.Call(behaviour, methodName, value, true);
+					Engine.Call(behaviour, methodName, value);
 				}
 			}
 		}

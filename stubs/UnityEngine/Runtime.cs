@@ -28,11 +28,6 @@ namespace UnityEngine
 		{
 			get { return new Color(1, 0, 0); }
 		}
-
-		public override string ToString()
-		{
-			return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
-		}
 	}
 
 	public static class Mathf
