@@ -65,12 +65,7 @@ public static class EquipUtil
 	/// </summary>
 	public static AdvPlayerWeaponReinforceData GetWeaponReinforceData(int equipID, int enhancingNum)
 	{
-		List<AdvPlayerWeaponReinforceData> steps;
-		if (GameMain.Instance.mAdvPlayerWeaponReinforceDataDict.TryGetValue(equipID, out steps) && enhancingNum < steps.Count)
-		{
-			return steps[enhancingNum];
-		}
-		return null;
+		return ReinforceStep(GameMain.Instance.mAdvPlayerWeaponReinforceDataDict, equipID, enhancingNum);
 	}
 
 	/// <summary>
@@ -78,8 +73,13 @@ public static class EquipUtil
 	/// </summary>
 	public static AdvPlayerArmorReinforceData GetArmorReinforceData(int equipID, int enhancingNum)
 	{
-		List<AdvPlayerArmorReinforceData> steps;
-		if (GameMain.Instance.mAdvPlayerArmorReinforceDataDict.TryGetValue(equipID, out steps) && enhancingNum < steps.Count)
+		return ReinforceStep(GameMain.Instance.mAdvPlayerArmorReinforceDataDict, equipID, enhancingNum);
+	}
+
+	private static T ReinforceStep<T>(Dictionary<int, List<T>> reinforceDataDict, int equipID, int enhancingNum) where T : class
+	{
+		List<T> steps;
+		if (reinforceDataDict.TryGetValue(equipID, out steps) && enhancingNum < steps.Count)
 		{
 			return steps[enhancingNum];
 		}
