@@ -1697,13 +1697,10 @@ public partial class AdvCharacterInstance : PuzzleTileSpeedSsSprite, IComparable
         break;
         case 42999808:
         {
-            // This phase keeps its own timer and writes skillstate directly. The later write-back
-            // sets skillstate again from the local state, which the finish case has already moved
-            // past its finish value.
             mSkillTime -= Time.deltaTime;
 
             if (mSkillTime <= 0.0f) {
-                skillstate = SU_FINISH;
+                state = SU_FINISH;
                 goto case 2130706432;
             }
         }

@@ -396,6 +396,12 @@ public class BossGimmick : MonoBehaviour
         mShakeTimer = 0.5f;
 
         mGame.PlaySe("SE_BOSS_DAMAGE", -1);
+
+        // 攻撃中(カウント0)は攻撃動作を最後まで続け、攻撃終了処理を飛ばさない.
+        if (mAttackCount == 0)
+        {
+            return;
+        }
         
         ChangeAnime(AnimationSetting[mIndex].damage, 1);
 

@@ -324,10 +324,9 @@ public class EquipListGenerator : MonoBehaviour
 
 			if (mEquipMode == EquipUtil.EquipMode.Weapon)
 			{
-				// The highlight is chosen by modelKey, while Open picks mSelectIndex by equipID.
-				// Both must resolve to the same entry for the lit board to match the stored
-				// selection.
-				if (weapon.item.WeaponData.modelKey == GameMain.Instance.mAdvSaveData.EquipWeaponData.modelKey)
+				// The board of the stored selection is lit, so only one board is lit even when
+				// several owned weapons share the equipped ID or model.
+				if (weapon.index == mSelectIndex)
 				{
 					boardIcon = ON_BOARD_IMAGE_NAME;
 				}
@@ -349,7 +348,7 @@ public class EquipListGenerator : MonoBehaviour
 
 			if(mEquipMode == EquipUtil.EquipMode.Armor)
 			{
-				if (armor.item.ArmorData.modelKey == GameMain.Instance.mAdvSaveData.EquipArmorData.modelKey)
+				if (armor.index == mSelectIndex)
 				{
 					boardIcon = ON_BOARD_IMAGE_NAME;
 				}

@@ -19,6 +19,7 @@ public class FindGimmick : MonoBehaviour
 	private IntVector2 mSize;
 	private int mRotateDeg;
 	private float mAngle;
+	private Vector3 mStartPos;
 
 	private float mKillTimer;
 
@@ -49,12 +50,13 @@ public class FindGimmick : MonoBehaviour
 					// the board.
 					mSprite.transform.localPosition = new Vector3(pos.x, pos.y, - 5.0f);
 					mAngle = 0.0f;
+					mStartPos = pos;
 				}
 				else
 				{
 					// 360 degrees per second caps mAngle at 90 after 0.25 s; sin rises 0 to 1, so
-					// rotation unwinds to zero and position slides from its offset to the parent
-					// origin.
+					// rotation unwinds to zero and position slides from its starting offset to the
+					// parent origin.
 					mAngle += Time.deltaTime * 360.0f;
 					if (mAngle >= 90.0f)
 					{
@@ -63,7 +65,7 @@ public class FindGimmick : MonoBehaviour
 					}
 					float scale = Mathf.Sin(mAngle * Mathf.Deg2Rad);
 					mSprite.transform.localRotation = Quaternion.Euler(0, 0, (float)mRotateDeg * (1.0f - scale));
-					mSprite.transform.localPosition = new Vector3(pos.x * scale, pos.y * scale, - 5.0f);
+					mSprite.transform.localPosition = new Vector3(mStartPos.x * (1.0f - scale), mStartPos.y * (1.0f - scale), - 5.0f);
 					// Doubling the angle makes the scale pulse peak at 1.3 halfway (45 degrees)
 					// and return to 1.0 at the end.
 					scale = Mathf.Sin(mAngle * 2.0f * Mathf.Deg2Rad);

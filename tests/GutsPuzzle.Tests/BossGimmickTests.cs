@@ -69,14 +69,17 @@ public class BossGimmickTests
 	}
 
 	[Fact]
-	public void SpawnPlatePlacesWallsAndColoursNeverDropBelowOne()
+	public void SpawnPlatePlacesWallsEvenWhenHitMidAttackAndColoursNeverDropBelowOne()
 	{
 		using (Scene scene = new Scene())
 		{
 			BossGimmick walls = MakeBoss(Def.BOSS_ATTACK.SPAWN_PLATE, 2, 1, 3);
 			scene.RunFrames(1);
 			Assert.True(walls.AttackCountDown(1));
-			scene.RunFrames(40);
+			scene.RunFrames(10);
+			Assert.False(walls.AddDamage(10));	// a hit while the attack plays lets it finish
+			Assert.Equal(1, scene.CountSe("SE_BOSS_DAMAGE"));
+			scene.RunFrames(30);
 			Assert.Single(mWalls);
 			Assert.Equal(new[] { 2, 3, 4 }, mWalls[0]);
 			Assert.Single(mPicks);
