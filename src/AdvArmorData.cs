@@ -4,7 +4,6 @@
 public class AdvArmorData
 {
 	public string name;					// 名前
-	public string modelKey;				// モデル
 	public int effectiveParamLvUp;		// レベル毎の効果上昇値
 	public string description;			// 説明文
 }

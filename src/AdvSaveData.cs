@@ -5,14 +5,4 @@ public class AdvSaveData
 {
 	public int mEquipWeaponID;		// 装備中の武器
 	public int mEquipArmorID;		// 装備中の防具
-
-	public AdvWeaponData EquipWeaponData
-	{
-		get { return GameMain.Instance.mAdvWeaponDataDict[mEquipWeaponID]; }
-	}
-
-	public AdvArmorData EquipArmorData
-	{
-		get { return GameMain.Instance.mAdvArmorDataDict[mEquipArmorID]; }
-	}
 }

@@ -9,7 +9,7 @@ public class EquipListGeneratorTests
 		GameMain game = GameMain.Instance;
 		foreach (int id in new[] { 101, 102, 103 })
 		{
-			game.mAdvWeaponDataDict[id] = new AdvWeaponData { name = "W" + id, modelKey = "model" + id, iconKey = "icon" + id, description = "story" + id };
+			game.mAdvWeaponDataDict[id] = new AdvWeaponData { name = "W" + id, iconKey = "icon" + id, description = "story" + id };
 		}
 		game.mAdvPlayerWeaponReinforceDataDict[101] = new List<AdvPlayerWeaponReinforceData>
 		{
