@@ -204,11 +204,11 @@ public partial class AdvCharacterInstance : PuzzleTileSpeedSsSprite, System.ICom
                         if (mAttackPlan.miss == true)
                         {
                             // A miss carries zero damage, because MakeAttackPlan zeroes it.
-                            mAttackPlan.mAttakTarget.Miss(new Vector3((0) + 0.0f, (0) + 0.0f, 0.0f));
+                            mAttackPlan.mAttakTarget.Miss(Vector3.zero);
                         }
                         else
                         {
-                            mAttackPlan.mAttakTarget.HitDamage(mAttackPlan.mDamage, new Vector3((0) + 0.0f, (0) + 0.0f, 0.0f), false, false, character.Data.id);
+                            mAttackPlan.mAttakTarget.HitDamage(mAttackPlan.mDamage, Vector3.zero, false, false, character.Data.id);
                             CheckDeadAndClrTargetSprite(mAttackPlan.mAttakTarget);
                             AddDamageScore(mAttackPlan.mDamage.value, 1, false, mAttackPlan.mAttakTarget.gameObject.GetInstanceID(), mAttackPlan.mAttakTarget.gameObject.transform.position, SCOREDISPLAY_OFFSET);
                             SingletonMonoBehaviour<GameMain>.Instance.PuzzleRecord_Attacks_Inc(character.Data.id);
@@ -328,7 +328,7 @@ public partial class AdvCharacterInstance : PuzzleTileSpeedSsSprite, System.ICom
             SingletonMonoBehaviour<GameMain>.Instance.PlaySe("SE_SKILL_START", 2);
             // The cut-in callback nulls mSkillCutinEffect, and the next state also accepts null as
             // finished.
-            mSkillCutinEffect = AdvSkillCutinEffect.Make(mPuzzleManager.mGameStatePuzzle.mRoot, "skillcutin", mCharaAtlas, null, AdvSkillCutinEffect.KIND.NORMAL, character, character.useSkillArrayIdx, new Vector3((0) + 0.0f, (0) + 0.0f, (0) + 0.0f), 50, true, new CallbackUtil.Callback(() =>
+            mSkillCutinEffect = AdvSkillCutinEffect.Make(mPuzzleManager.mGameStatePuzzle.mRoot, "skillcutin", mCharaAtlas, null, AdvSkillCutinEffect.KIND.NORMAL, character, character.useSkillArrayIdx, Vector3.zero, 50, true, new CallbackUtil.Callback(() =>
             {
                 mSkillCutinEffect = null;
             }));
@@ -389,7 +389,7 @@ public partial class AdvCharacterInstance : PuzzleTileSpeedSsSprite, System.ICom
             changeAnime("M_DROPICON_ATTACK", 1, true);
             DeactiveSkillBalloon();
             SingletonMonoBehaviour<GameMain>.Instance.PlaySe("SE_KIZUNAWAZA_MOTION", 2);
-            mKizunaSkillCutinEffect = AdvKizunaSkillCutinEffect.Make(mPuzzleManager.mGameStatePuzzle.mRoot, "kizunaskillcutin", AdvKizunaSkillCutinEffect.KIND.NORMAL, character, new Vector3((0) + 0.0f, (0) + 0.0f, (0) + 0.0f), 50, false);
+            mKizunaSkillCutinEffect = AdvKizunaSkillCutinEffect.Make(mPuzzleManager.mGameStatePuzzle.mRoot, "kizunaskillcutin", AdvKizunaSkillCutinEffect.KIND.NORMAL, character, Vector3.zero, 50, false);
             mPuzzleManager.SetFadeFilterOverTiles();
             isKizunaSkillEffectEnd = false;
             state = 1122304;
@@ -919,7 +919,7 @@ public partial class AdvCharacterInstance : PuzzleTileSpeedSsSprite, System.ICom
     {
         SetShake(10);
         damageColorTime = (0.25f);
-        damageColor = new Color((1) + 0.0f, (0) + 0.0f, 0.0f);
+        damageColor = new Color(1.0f, 0.0f, 0.0f);
         // The flash returns to the egg frame's base colour.
         damageRetColor = mEggFrameBaseColor;
         float difr = (1) - damageColor.r;

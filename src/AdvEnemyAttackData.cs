@@ -844,7 +844,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             // ATTACK_KILLER_ATTACK_DOWN, since they have map entries but no case here.
             case AdvSkillData.EFFECTIVETYPE.ATTACK:
             default:
-                this.effectiveType = (short)(int)EFFECTIVETYPE.ATTACK;
+                this.effectiveType = (short)EFFECTIVETYPE.ATTACK;
                 this.effectParams[0] = 0;
                 this.effectParams[1] = 0;
                 this.effectParams[2] = 0;
@@ -1002,9 +1002,9 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
                 // The turn count is rolled once here from skill parameters 2 and 3. Every use of
                 // this object therefore shares that roll.
                 this.spRecoverTurn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );  
-                // The cast applies before the division, so this is integer division by the same 5
+                // This is integer division by the same 5
                 // used in slot 0. For example, 103 gives 20 and the remainder is dropped.
-                this.spDamage = (int)(GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) * 1.0f) / 5;
+                this.spDamage = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) / 5;
                 break;
 
             //  攻撃＋猛毒沼生成
@@ -1015,7 +1015,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
                 this.effectParams[2] = 0;
                 this.spHitRate = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level ); 
                 this.spRecoverTurn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );  
-                this.spDamage = (int)(GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) * 1.0f) / 5;
+                this.spDamage = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) / 5;
                 break;
 
             //  睡眠
@@ -1051,7 +1051,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
                 this.effectParams[2] = 0;
                 this.spHitRate = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
                 this.spRecoverTurn = rt2;
-                this.spDamage = (int)(GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) * 1.0f) / 5;
+                this.spDamage = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) / 5;
                 break;
 
             //  攻撃＋付風ピース配置
@@ -1063,7 +1063,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
                 this.effectParams[1] = (short)rt3;
                 this.effectParams[2] = 0;
                 this.spHitRate = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
-                this.spDamage = (int)(GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) * 1.0f) / 5;
+                this.spDamage = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) / 5;
                 break;
 
             //  スキル封じ
@@ -1125,7 +1125,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
                 this.spHitRate = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
                 this.spRecoverTurn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
                 // This uses integer division by 10. For example, 95 gives 9.
-                this.spDamage = (int)(GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) * 1.0f) / 10;
+                this.spDamage = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) / 10;
                 break;
 
             //  攻撃＋猛毒沼生成・全体
@@ -1136,7 +1136,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
                 this.effectParams[2] = 0;
                 this.spHitRate = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
                 this.spRecoverTurn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                this.spDamage = (int)(GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) * 1.0f) / 10;
+                this.spDamage = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) / 10;
                 break;
 
             //  睡眠・全体
@@ -1174,7 +1174,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
                     this.effectParams[2] = 0;
                     this.spHitRate = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
                     this.spRecoverTurn = turn;
-                    this.spDamage = (int)(GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) * 1.0f) / 10;
+                    this.spDamage = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) / 10;
                 }
                 break;
 
@@ -1188,7 +1188,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
                     this.effectParams[1] = (short)turn;
                     this.effectParams[2] = 0;
                     this.spHitRate = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
-                    this.spDamage = (int)(GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) * 1.0f) / 10;
+                    this.spDamage = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) / 10;
                 }
                 break;
 
@@ -1745,7 +1745,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
                     this.effectParams[2] = 0;
                     this.spHitRate = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level ); 
                     this.spRecoverTurn = turn;
-                    this.spDamage = (int)(GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) * 1.0f) / 5;
+                    this.spDamage = GetSkillParamFromCharacter( _ch, _skillkind, arridx, 4, level ) / 5;
                 }
                 break;
 
