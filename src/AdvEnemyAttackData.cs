@@ -1034,7 +1034,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             //  攻撃＋火傷ピース配置
             case AdvSkillData.EFFECTIVETYPE.RANDOM_PIECE_BURNS:
                 int rt = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                this.effectiveType = (short)1202;
+                this.effectiveType = (short)EFFECTIVETYPE.RANDOM_PIECE_PARALYSIS;
                 this.effectParams[0] = 5;
                 this.effectParams[1] = (short)rt;
                 this.effectParams[2] = 0;
@@ -1045,7 +1045,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             //  攻撃＋麻痺ピース配置
             case AdvSkillData.EFFECTIVETYPE.RANDOM_PIECE_PARALYSIS:
                 int rt2 = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                this.effectiveType = (short)1201;
+                this.effectiveType = (short)EFFECTIVETYPE.RANDOM_PIECE_BURNS;
                 this.effectParams[0] = 5;
                 this.effectParams[1] = (short)rt2;
                 this.effectParams[2] = 0;
@@ -1057,8 +1057,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             //  攻撃＋付風ピース配置
             case AdvSkillData.EFFECTIVETYPE.RANDOM_PIECE_BLASTS:
                 int rt3 = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                // 1203 is the value of RANDOM_PIECE_BLASTS.
-                this.effectiveType = (short)1203;
+                this.effectiveType = (short)EFFECTIVETYPE.RANDOM_PIECE_BLASTS;
                 this.effectParams[0] = 5;
                 this.effectParams[1] = (short)rt3;
                 this.effectParams[2] = 0;
@@ -1070,9 +1069,8 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             case AdvSkillData.EFFECTIVETYPE.SKILLDISABLE_RANDOM:
                 {
                     int turn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                    // 1302 is the value of SKILLDISABLE_RANDOM. Slots follow
-                    // RESDATA_BADSTATUS_RANDOM.
-                    this.effectiveType = (short)1302;
+                    // Slots follow RESDATA_BADSTATUS_RANDOM.
+                    this.effectiveType = (short)EFFECTIVETYPE.SKILLDISABLE_RANDOM;
                     this.effectParams[0] = 1;
                     this.effectParams[1] = (short)GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
                     this.effectParams[2] = (short)turn;
@@ -1083,8 +1081,8 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             case AdvSkillData.EFFECTIVETYPE.BLINDNESS:
                 {  
                     int turn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                    // 1303 is the value of BLINDNESS. Slots follow RESDATA_BADSTATUS_RANDOM.
-                    this.effectiveType = (short)1303;
+                    // Slots follow RESDATA_BADSTATUS_RANDOM.
+                    this.effectiveType = (short)EFFECTIVETYPE.BLINDNESS;
                     this.effectParams[0] = 1;
                     this.effectParams[1] = (short)GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
                     this.effectParams[2] = (short)turn;
@@ -1094,9 +1092,9 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             //  ダウン付与
             case AdvSkillData.EFFECTIVETYPE.DOWN:
                 {
-                    // 1304 is the value of DOWN. Slots hold one target, the hit rate from skill
+                    // Slots hold one target, the hit rate from skill
                     // parameter 1, and a fixed 1 turn. No turn roll is made.
-                    this.effectiveType = (short)1304;
+                    this.effectiveType = (short)EFFECTIVETYPE.DOWN;
                     this.effectParams[0] = 1;
                     this.effectParams[1] = (short)GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
                     this.effectParams[2] = 1;
@@ -1106,7 +1104,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             //  全体に対してのダウン付与
             case AdvSkillData.EFFECTIVETYPE.DOWN_ALL:
                 {
-                    this.effectiveType = (short)1304;
+                    this.effectiveType = (short)EFFECTIVETYPE.DOWN;
                     // The _ALL form uses the same code with 5 targets.
                     this.effectParams[0] = 5;
                     this.effectParams[1] = (short)GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
@@ -1155,7 +1153,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             case AdvSkillData.EFFECTIVETYPE.BIRTH_RANDOM_BURNS:
                 {
                     int turn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                    this.effectiveType = (short)1202;
+                    this.effectiveType = (short)EFFECTIVETYPE.RANDOM_PIECE_PARALYSIS;
                     this.effectParams[0] = 10;
                     this.effectParams[1] = (short)turn;
                     this.effectParams[2] = 0;
@@ -1168,7 +1166,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             case AdvSkillData.EFFECTIVETYPE.BIRTH_RANDOM_PARALYSIS:
                 {
                     int turn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                    this.effectiveType = (short)1201;
+                    this.effectiveType = (short)EFFECTIVETYPE.RANDOM_PIECE_BURNS;
                     this.effectParams[0] = 10;
                     this.effectParams[1] = (short)turn;
                     this.effectParams[2] = 0;
@@ -1182,8 +1180,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             case AdvSkillData.EFFECTIVETYPE.BIRTH_RANDOM_BLAST:
                 {
                     int turn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                    // 1203 is the value of RANDOM_PIECE_BLASTS, here with 10 pieces.
-                    this.effectiveType = (short)1203;
+                    this.effectiveType = (short)EFFECTIVETYPE.RANDOM_PIECE_BLASTS;
                     this.effectParams[0] = 10;
                     this.effectParams[1] = (short)turn;
                     this.effectParams[2] = 0;
@@ -1196,8 +1193,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             case AdvSkillData.EFFECTIVETYPE.SKILLDISABLE_RANDOM_ALL:
                 {
                     int turn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                    // 1302 is the value of SKILLDISABLE_RANDOM, here with 5 targets.
-                    this.effectiveType = (short)1302;
+                    this.effectiveType = (short)EFFECTIVETYPE.SKILLDISABLE_RANDOM;
                     this.effectParams[0] = 5;
                     this.effectParams[1] = (short)GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
                     this.effectParams[2] = (short)turn;
@@ -1208,8 +1204,7 @@ public class AdvEnemyAttackData : MD_Monster_Enemy_Attack
             case AdvSkillData.EFFECTIVETYPE.BLINDNESS_ALL:
                 {
                     int turn = AdvCharacterInstance.RandomBadStatusTurn( GetSkillParamFromCharacter( _ch, _skillkind, arridx, 2, level ), GetSkillParamFromCharacter( _ch, _skillkind, arridx, 3, level ) );
-                    // 1303 is the value of BLINDNESS, here with 5 targets.
-                    this.effectiveType = (short)1303;
+                    this.effectiveType = (short)EFFECTIVETYPE.BLINDNESS;
                     this.effectParams[0] = 5;
                     this.effectParams[1] = (short)GetSkillParamFromCharacter( _ch, _skillkind, arridx, 1, level );
                     this.effectParams[2] = (short)turn;
