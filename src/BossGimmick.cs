@@ -435,9 +435,7 @@ public class BossGimmick : MonoBehaviour
     /// </summary>
     void ChangeAnime(string key, int playCount)
     {
-        ResSsAnimation animeRes = ResourceManager.LoadSsAnimation(key);
-        SsAnimation animeData = animeRes.SsAnime;
-        mSprite.Animation = animeData;
+        mSprite.Animation = ResourceManager.LoadSsAnimation(key).SsAnime;
 
         mSprite.ResetAnimationStatus();
 
@@ -471,7 +469,7 @@ public class BossGimmick : MonoBehaviour
         // the list size, nothing is removed.
         for (int i = mAttackTargetList.Count - mAttackTargetNum; i > 0; --i)
         {
-            int r = UnityEngine.Random.Range(0, mTargets.Count);
+            int r = Random.Range(0, mTargets.Count);
             mTargets.RemoveAt(r);
         }
 

@@ -64,7 +64,7 @@ public class FindGimmick : MonoBehaviour
 						mState.Change(STATE.COLLECT_END);
 					}
 					float scale = Mathf.Sin(mAngle * Mathf.Deg2Rad);
-					mSprite.transform.localRotation = Quaternion.Euler(0, 0, (float)mRotateDeg * (1.0f - scale));
+					mSprite.transform.localRotation = Quaternion.Euler(0, 0, mRotateDeg * (1.0f - scale));
 					mSprite.transform.localPosition = new Vector3(mStartPos.x * (1.0f - scale), mStartPos.y * (1.0f - scale), - 5.0f);
 					// Doubling the angle makes the scale pulse peak at 1.3 halfway (45 degrees)
 					// and return to 1.0 at the end.
@@ -111,11 +111,11 @@ public class FindGimmick : MonoBehaviour
 		float y = mSize.y * Def.TILE_PITCH_V / 2.0f - Def.TILE_PITCH_V / 2.0f;
 
 		mSprite.transform.localPosition = new Vector3(x, y, 0.0f);
-		for (int row = 0; row < mSize.x; row++)
+		for (int dx = 0; dx < mSize.x; dx++)
 		{
-			for (int col = 0; col < mSize.y; col++)
+			for (int dy = 0; dy < mSize.y; dy++)
 			{
-				mRemainTiles.Add(new IntVector2(data.Position.x + row, data.Position.y + col));
+				mRemainTiles.Add(new IntVector2(data.Position.x + dx, data.Position.y + dy));
 			}
 		}
 	}
@@ -136,8 +136,7 @@ public class FindGimmick : MonoBehaviour
 				// Only the crush that empties the list starts the collect sequence.
 				if (mRemainTiles.Count == 0)
 				{
-					GameMain gameMain = SingletonMonoBehaviour<GameMain>.Instance;
-					gameMain.PlaySe("SE_FIND_COMPLETE");
+					GameMain.Instance.PlaySe("SE_FIND_COMPLETE");
 					mState.Change(STATE.COLLECT);
 				}
 			}
