@@ -289,7 +289,7 @@ public class EquipListGenerator : MonoBehaviour
 	private UISprite CreateBoardBase(GameObject itemGO, int index, SMVerticalListItem item)
 	{
 		UISprite basespr = null;
-		UIButton mItemSpr = null;
+		UIButton itemSpr = null;
 
 		// 背景スプライト生成
 		basespr 										= Util.CreateSprite("Back", itemGO, charAtlas);
@@ -298,13 +298,13 @@ public class EquipListGenerator : MonoBehaviour
 		basespr.height = 230;
 
 		// 一覧用ボタン生成
-		mItemSpr = Util.CreateJellyImageButton("ItemBase", itemGO, atlas);
+		itemSpr = Util.CreateJellyImageButton("ItemBase", itemGO, atlas);
 		// The select handlers look buttons up with mItemListSpr[index], so buttons must be added
 		// in the same order as the entries in mItemListItem.
-		mItemListSpr.Add(mItemSpr);
+		mItemListSpr.Add(itemSpr);
 
 		// SMVerticalComponentに情報をセット
-		SMVerticalComponent component 					= mItemSpr.gameObject.AddComponent<SMVerticalComponent>();
+		SMVerticalComponent component 					= itemSpr.gameObject.AddComponent<SMVerticalComponent>();
 		component.Index 								= index;
 
 		UISprite spr = null;
@@ -319,7 +319,7 @@ public class EquipListGenerator : MonoBehaviour
 		if (mEquipMode == EquipUtil.EquipMode.Weapon || mEquipMode == EquipUtil.EquipMode.WeaponEnhance)
 		{
 			weapon = (WeaponListItem)item;
-			weapon.button = mItemSpr;
+			weapon.button = itemSpr;
 			method = "OnWeaponSelectPushed";
 
 			if (mEquipMode == EquipUtil.EquipMode.Weapon)
@@ -343,7 +343,7 @@ public class EquipListGenerator : MonoBehaviour
 		else if (mEquipMode == EquipUtil.EquipMode.Armor || mEquipMode == EquipUtil.EquipMode.ArmorEnhance)
 		{
 			armor = (ArmorListItem)item;
-			armor.button = mItemSpr;
+			armor.button = itemSpr;
 			method = "OnArmorSelectPushed";
 
 			if(mEquipMode == EquipUtil.EquipMode.Armor)
@@ -364,10 +364,10 @@ public class EquipListGenerator : MonoBehaviour
 
 		// The click handler is bound by method name, so renaming OnWeaponSelectPushed or
 		// OnArmorSelectPushed silently unbinds the boards.
-		spr = SetBoardInfo(mItemSpr, boardIcon, method);
+		spr = SetBoardInfo(itemSpr, boardIcon, method);
 
 		// ドラッグスクロールコンポーネントを設定
-		UIDragScrollView scrollview						= mItemSpr.gameObject.AddComponent<UIDragScrollView>();
+		UIDragScrollView scrollview						= itemSpr.gameObject.AddComponent<UIDragScrollView>();
 		// This relies on mItemList being assigned already, which holds because OnCreateItem is
 		// hooked up only after Make has returned.
 		scrollview.scrollView							= mItemList.mListScrollView;
@@ -396,10 +396,9 @@ public class EquipListGenerator : MonoBehaviour
 
 			// 「変更する」ボタンを作成
 			UIImageTextButton selectButton = Util.CreateJellyImageTextButton("SelectButton", label.gameObject, atlas);
-			Util.SetImageTextButtonInfo(selectButton, Def.BUTTON_IMAGE.ORANGE_FRAME, Def.BUTTON_SIZE.W260_H88, Localization.Get("EquipEnhanceSelect"), label.depth+1, new Vector3(0, 0, 0), Vector3.one);
+			Util.SetImageTextButtonInfo(selectButton, Def.BUTTON_IMAGE.ORANGE_FRAME, Def.BUTTON_SIZE.W260_H88, Localization.Get("EquipEnhanceSelect"), label.depth+1, Vector3.zero, Vector3.one);
 
 			// パーツを修正
-			var label2 = selectButton.GetComponentInChildren<UILabel>();
 			Util.SetImageTextButtonTypeWH(selectButton, UIBasicSprite.Type.Sliced, 148, 54);
 			// The button's own collider is off so presses fall through to the board button
 			// underneath, which carries the select handler.
@@ -425,7 +424,7 @@ public class EquipListGenerator : MonoBehaviour
 				selectButton.gameObject.SetActive(false);
 
 				// ベースボードが選択不可にならないよう修正
-				mItemSpr.GetComponent<BoxCollider>().size = Vector3.zero;
+				itemSpr.GetComponent<BoxCollider>().size = Vector3.zero;
 			}
 		}
 
@@ -473,7 +472,6 @@ public class EquipListGenerator : MonoBehaviour
 				levelUpValue = weapon.item.WeaponData.effectiveParamLvUp * (weapon.item.level - 1);
 			}
 			weaponEffect1 = weapon.item.description;
-			AdvPlayerWeaponReinforceData nextReinforceData = EquipUtil.GetWeaponReinforceData(weapon.item.equipID, weapon.item.enhancing_num);
 			weaponStory = weapon.item.WeaponData.description;
 		}
 		else if (mEquipMode == EquipUtil.EquipMode.Armor || mEquipMode == EquipUtil.EquipMode.ArmorEnhance)
@@ -486,7 +484,6 @@ public class EquipListGenerator : MonoBehaviour
 				levelUpValue = armor.item.ArmorData.effectiveParamLvUp * (armor.item.level - 1);
 			}
 			weaponEffect1 = armor.item.description;
-			AdvPlayerArmorReinforceData nextReinforceData = EquipUtil.GetArmorReinforceData(armor.item.equipID, armor.item.enhancing_num);
 			weaponStory = armor.item.ArmorData.description;
 		}
 
@@ -614,7 +611,7 @@ public class EquipListGenerator : MonoBehaviour
 			WeaponListItem weapon = (WeaponListItem)item;
 			isMaxLevel = weapon.item.IsMaxLevel();
 			equipLv = weapon.item.level;
-			nowLevelExp = (int)weapon.item.GetExpInNowLevel();
+			nowLevelExp = weapon.item.GetExpInNowLevel();
 			nextLevelPer = weapon.item.GetLevelUpPer();
 			expReminder = weapon.item.GetExpReminder();
 		}
@@ -623,7 +620,7 @@ public class EquipListGenerator : MonoBehaviour
 			ArmorListItem armor = (ArmorListItem)item;
 			isMaxLevel = armor.item.IsMaxLevel();
 			equipLv = armor.item.level;
-			nowLevelExp = (int)armor.item.GetExpInNowLevel();
+			nowLevelExp = armor.item.GetExpInNowLevel();
 			nextLevelPer = armor.item.GetLevelUpPer();
 			expReminder  = armor.item.GetExpReminder();
 		}
@@ -640,7 +637,7 @@ public class EquipListGenerator : MonoBehaviour
 		if(isMaxLevel || equipLv >= 10)
 		{
 			sprite										= Util.CreateSprite("LvMax",basespr.gameObject, atlas);
-			Util.SetSpriteInfo(sprite, "Gui_Lv_Tex_max", 50, new Vector3(180, -88, 0), new Vector3(1,1,1), false,UIWidget.Pivot.Center);
+			Util.SetSpriteInfo(sprite, "Gui_Lv_Tex_max", 50, new Vector3(180, -88, 0), Vector3.one, false,UIWidget.Pivot.Center);
 		}
 
 		// レベルMAX以外
@@ -694,7 +691,7 @@ public class EquipListGenerator : MonoBehaviour
 					int num = 0;
 					if (expReminder/place > 0)
 					{
-						num = (int)((expReminder/place)%10);
+						num = (expReminder/place)%10;
 						Util.SetSpriteImageName(numSpr[i], "otomon_no_0"+num, Vector3.one, false);
 						numSpr[i].enabled = true;
 					}
@@ -735,9 +732,6 @@ public class EquipListGenerator : MonoBehaviour
 			}
 			weaponMessage2 = string.Empty;
 			weaponMessage1 = SelectWeapon.item.description;
-			if (GameMain.Instance.mAdvPlayerWeaponReinforceDataDict.ContainsKey(SelectWeapon.item.equipID))
-			{
-			}
 			weaponMessage = SelectWeapon.item.WeaponData.description;
 
 			// 選択不可がデフォルト状態の場合は「変更する」を非アクティブ化
@@ -757,9 +751,6 @@ public class EquipListGenerator : MonoBehaviour
 			weaponName = EquipUtil.GetArmorEnhanceName(SelectArmor.item);
 			weaponMessage2 = string.Empty;
 			weaponMessage1 = SelectArmor.item.description;
-			if (GameMain.Instance.mAdvPlayerArmorReinforceDataDict.ContainsKey(SelectArmor.item.equipID))
-			{
-			}
 			weaponMessage = SelectArmor.item.ArmorData.description;
 
 			// 選択不可がデフォルト状態の場合は「変更する」を非アクティブ化
@@ -862,8 +853,7 @@ public class EquipListGenerator : MonoBehaviour
 		if (mEquipMode != EquipUtil.EquipMode.WeaponEnhance)
 		{
 			// ボタンを設定しなおす
-			int mItemListSprCount = mItemListSpr.Count;
-			for (int i = 0; i < mItemListSprCount; i++)
+			for (int i = 0; i < mItemListSpr.Count; i++)
 			{
 				SetBoardInfo(mItemListSpr[i], OFF_BOARD_IMAGE_NAME, string.Empty);
 			}
@@ -920,8 +910,7 @@ public class EquipListGenerator : MonoBehaviour
 		if (mEquipMode != EquipUtil.EquipMode.ArmorEnhance)
 		{
 			// ボタンを設定しなおす
-			int mItemListSprCount = mItemListSpr.Count;
-			for (int i = 0; i < mItemListSprCount; i++)
+			for (int i = 0; i < mItemListSpr.Count; i++)
 			{
 				SetBoardInfo(mItemListSpr[i], OFF_BOARD_IMAGE_NAME, string.Empty);
 			}
